@@ -1,0 +1,11 @@
+using System.Web;
+using MqCenCore;
+
+
+namespace ServiceCensusCore
+{
+    public static class SessionResources
+    {
+        public static MqCensusSessionCore CensusSession { get; set; }
+    }
+}
