@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Entities.Response
+{
+    public class FindIdResponse
+    {
+        public List<int> IdCollection { get; set; }
+    }
+}
