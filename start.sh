@@ -1,5 +1,4 @@
 #!/bin/bash
-# Builds src/ and serves it on http://127.0.0.1:8080: nginx in front of Mono's FastCGI server.
 set -e
 cd "$(dirname "$0")"
 export CENSUS_DATA="${CENSUS_DATA:-$PWD/stubs}"

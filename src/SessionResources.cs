@@ -6,6 +6,10 @@ namespace ServiceCensusCore
 {
     public static class SessionResources
     {
-        public static MqCensusSessionCore CensusSession { get; set; }
+        public static MqCensusSessionCore CensusSession
+        {
+            get => (MqCensusSessionCore)HttpContext.Current.Items["CensusSession"];
+            set => HttpContext.Current.Items["CensusSession"] = value;
+        }
     }
 }

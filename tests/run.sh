@@ -1,5 +1,4 @@
 #!/bin/bash
-# Serves a copy of the sample project with start.sh and checks each job with curl.
 cd "$(dirname "$0")/.."
 export CENSUS_DATA=$(mktemp -d)
 cp stubs/Demo.json $CENSUS_DATA
@@ -18,7 +17,8 @@ post()
     curl -s -H 'Content-Type: application/json' -d "{\"UserName\":\"ana\",\"ProjectName\":\"$1\",\"Location\":\"$2\"}" $url/Resources/FindRecordsByLocation
 }
 check "GET /" "$(curl -sD - $url/ | tr -d '\r')" "HTTP/1.1 302*Location: /connect/logon.asp*"
-found=$(post Demo 'North Ward')
+echo [] > $CENSUS_DATA/Empty.json
+found=$(for i in {1..30}; do post Empty x > /dev/null & post Demo 'North Ward'; echo; wait; done | sort -u)
 audited=$(python3 -c 'import json,sys; print([r["Id"] for r in json.load(sys.stdin) if "LastAudit" in r])' < $CENSUS_DATA/Demo.json)
 check "find, LastAudit" "$found $audited" '{"Result":true,"ErrorCodes":null,"Data":{"IdCollection":\[1,3\]}} \[1, 3\]'
 check "empty Location" "$(post Demo '')" '{"Result":false,"ErrorCodes":"ErrorValidation: Location is required."*'
