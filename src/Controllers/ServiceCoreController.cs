@@ -30,7 +30,7 @@ namespace ServiceCensusCore.Controllers
         {
             OperationResult<FindIdResponse> result = new OperationResult<FindIdResponse>();
 
-            Dictionary<string, string> fieldUpdatesErrorProcess = new Dictionary<string, string>();
+            Dictionary<string, string> fieldUpdates = new Dictionary<string, string>();
             try
             {
                 if (request.Validate().IsOk)
@@ -41,11 +41,11 @@ namespace ServiceCensusCore.Controllers
                         this._recordFinder.Initialize(SessionResources.CensusSession.CenSessionApp);
                         result = this._recordFinder.FindRecordByLocation(request);
                         this._recordManager = new MqIssueManager(SessionResources.CensusSession);
-                        fieldUpdatesErrorProcess.Add("LastAudit", DateTime.Now.ToString());
+                        fieldUpdates.Add("LastAudit", DateTime.Now.ToString());
 
                         foreach (var item in result.Data.IdCollection)
                         {
-                            this._recordManager.UpdateRecord(item.ToString(), fieldUpdatesErrorProcess);
+                            this._recordManager.UpdateRecord(item.ToString(), fieldUpdates);
                         }
                     }
                 }
